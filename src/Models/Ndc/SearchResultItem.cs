@@ -1,0 +1,9 @@
+namespace PelneVan.Models.Ndc;
+
+/// <summary>
+/// Derives from Item, so it can be placed in an Item[] result list.
+/// </summary>
+public class SearchResultItem : Item
+{
+	public ErrorResponse? ErrorResponse { get; set; }
+}
