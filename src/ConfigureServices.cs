@@ -1,6 +1,7 @@
 using System.Net.Http.Headers;
 using Amazon.S3;
 using Amazon.SQS;
+using Galileo.SearchWorker.Infrastructure.Services;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
 using PelneVan.CommonUtils.EncryptionHelper;

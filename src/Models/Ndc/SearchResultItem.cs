@@ -1,5 +1,7 @@
 namespace PelneVan.Models.Ndc;
 
+using ErrorResponse = ServiceResponse;
+
 /// <summary>
 /// Derives from Item, so it can be placed in an Item[] result list.
 /// </summary>

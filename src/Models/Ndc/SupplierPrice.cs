@@ -1,5 +1,7 @@
 namespace PelneVan.Models.Ndc;
 
+using SupplierPriceBreakdown = OrderRetrieve.PnrPriceBreakdown;
+
 public class SupplierPrice
 {
 	/// <summary>

@@ -1,4 +1,5 @@
 using AutoMapper;
+using Galileo.SearchWorker.Infrastructure.Services;
 using PelneVan.Models.Galileo.OAuth;
 
 namespace PelneVan.Services.Galileo;

@@ -11,5 +11,7 @@ namespace PelneVan.Models.Galileo.Pricing
         /// Equals.
         /// </summary>
         public OfferQueryBuildFromCatalogProductOfferings OfferQueryBuildFromCatalogProductOfferings { get; init; } = OfferQueryBuildFromCatalogProductOfferings;
+
+        public OfferQueryBuildFromProducts OfferQueryBuildFromProducts { get; init; }
     }
 }

@@ -1,7 +1,8 @@
 using System.Linq;
-using PelneVan.Models.Ndc.Searching.Legs;
 
 namespace PelneVan.Models.Ndc.Searching.Items;
+
+using PelneVan.Models.Ndc.Searching.Legs;
 
 /// <summary>
 /// Item

@@ -1,0 +1,7 @@
+namespace PelneVan.CommonUtils.EncryptionHelper;
+
+public interface IEncryptionHelper
+{
+    string Encrypt(string plainText);
+    string Decrypt(string cipherText);
+}

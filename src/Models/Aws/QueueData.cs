@@ -1,0 +1,6 @@
+namespace PelneVan.Models.Aws;
+
+public class QueueData : QueueIdentityModel
+{
+    public string Data { get; set; } = string.Empty;
+}

@@ -1,0 +1,8 @@
+using StackExchange.Redis;
+
+namespace PelneVan.Services.Redis;
+
+public interface IRedisConnectorHelper
+{
+    ConnectionMultiplexer Connection { get; }
+}
