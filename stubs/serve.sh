@@ -3,10 +3,12 @@
 # does not answer yet, then runs the command it was given:
 #   Redis   127.0.0.1:6379  Debian's redis-server, installed when missing
 #   S3, SQS 127.0.0.1:5000  moto_server from the machine's Python
+#   sign-in 127.0.0.1:5001  stubs/oauth_server.py, tokens valid 2 s and refreshable for 4 s
 # e.g. bash stubs/serve.sh dotnet test
 set -euo pipefail
 
 moto_port=5000
+oauth_port=5001
 logs="${TMPDIR:-/tmp}/pelnevan-stubs"
 mkdir -p "$logs"
 
@@ -37,6 +39,13 @@ if ! answers "$moto_port"; then
     fi
     setsid moto_server -H 127.0.0.1 -p "$moto_port" </dev/null >"$logs/moto.log" 2>&1 &
     wait_for moto "$moto_port"
+fi
+
+if ! answers "$oauth_port"; then
+    setsid python3 "$(dirname "$0")/oauth_server.py" --port "$oauth_port" --expires-in 2 --refresh-expires-in 4 \
+        --username galileo-user --password galileo-password --client-id booking-backend --client-secret local-secret \
+        </dev/null >"$logs/oauth.log" 2>&1 &
+    wait_for oauth "$oauth_port"
 fi
 
 # The AWS SDK reads these, so S3Service and SqsClient reach moto as they are.
