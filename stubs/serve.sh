@@ -40,6 +40,8 @@ if ! answers "$moto_port"; then
     setsid moto_server -H 127.0.0.1 -p "$moto_port" </dev/null >"$logs/moto.log" 2>&1 &
     wait_for moto "$moto_port"
 fi
+# The bucket that the example uploads its log line to.
+curl -s -o /dev/null -X PUT "http://127.0.0.1:$moto_port/pelnevan-example-logs"
 
 if ! answers "$oauth_port"; then
     setsid python3 "$(dirname "$0")/oauth_server.py" --port "$oauth_port" --expires-in 2 --refresh-expires-in 4 \
