@@ -15,7 +15,7 @@ mkdir -p "$logs"
 answers() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 
 wait_for() {
-    for _ in $(seq 1 100); do
+    for _ in $(seq 1 300); do
         answers "$2" && return 0
         sleep 0.1
     done
