@@ -1,3 +1,4 @@
+using System.Text.Json;
 using AutoMapper;
 using Microsoft.Extensions.DependencyInjection;
 using PelneVan.Models.Galileo.Search;
@@ -5,6 +6,7 @@ using PelneVan.Models.Ndc.OrderRetrieve;
 using PelneVan.Models.Ndc.Searching;
 using PelneVan.Models.Ndc.Searching.Segments;
 using PelneVan.UnitTestsHelpers;
+using PelneVan.Utils;
 using Xunit;
 
 namespace PelneVan.Tests;
@@ -56,6 +58,43 @@ public class MappingTests
         var segment = _mapper.Map<Segment>(flight);
 
         Assert.Equal(("IB", 7001), (segment.OperatingAirlineCode, segment.OperatingAirlineFlightNumber));
+    }
+
+    [Fact]
+    public void Concurrent_mappings_keep_each_flights_numbers()
+    {
+        var numbers = new int[400000];
+        Parallel.For(0, numbers.Length, i =>
+        {
+            var flight = new Flight
+            {
+                Carrier = "BA", Number = (i + 1).ToString(), Duration = "PT1H", Departure = new Departure { Date = "2025-03-14", Time = "09:05" },
+                Arrival = new Arrival { Date = "2025-03-14", Time = "10:05" }
+            };
+            var segment = _mapper.Map<Segment>(flight);
+            var pnrSegment = _mapper.Map<PnrSegment>(flight);
+            numbers[i] = segment.MarketingAirlineFlightNumber == i + 1 && segment.OperatingAirlineFlightNumber == i + 1 &&
+                pnrSegment.MarketingAirlineFlightNumber == i + 1 && pnrSegment.OperatingAirlineFlightNumber == i + 1 ? 0 : i + 1;
+        });
+
+        Assert.All(numbers, number => Assert.Equal(0, number));
+    }
+
+    [Fact]
+    public void Galileo_prices_keep_fractional_base_and_fees()
+    {
+        const string json = """
+            {"CurrencyCode":{"value":"EUR"},"Base":100.5,"TotalTaxes":20.25,"TotalFees":1.25,"TotalPrice":122,
+             "PriceBreakdown":[{"quantity":1,"requestedPassengerType":"ADT",
+              "Amount":{"CurrencyCode":{"value":"EUR"},"Base":100.5,"Taxes":{"TotalTaxes":20.25},"Fees":{"TotalFees":1.25},"Total":122}}]}
+            """;
+
+        var price = JsonSerializer.Deserialize<Price>(json, JsonOptionsKeeper.Instance.JsonOptions)!;
+        var best = JsonSerializer.Deserialize<BestCombinablePrice>(json, JsonOptionsKeeper.Instance.JsonOptions)!;
+
+        Assert.Equal((100.5m, 1.25m), (price.Base, price.TotalFees));
+        Assert.Equal((100.5m, 1.25m), (price.PriceBreakdown[0].Amount.Base, price.PriceBreakdown[0].Amount.Fees.TotalFees));
+        Assert.Equal((100.5m, 1.25m), (best.Base, best.TotalFees));
     }
 
     [Fact]

@@ -11,9 +11,15 @@ public class NdcModelTests
     public void Item_copy_copies_legs_and_segments_deeply()
     {
         var segment = new Segment { MarketingAirlineCode = "BA", DepartureDetails = new DepartureDetails { DepartureAirportCode = "LHR" } };
-        var item = new Item { ItineraryKey = "k1", Legs = [new Leg { LegId = 1, Origin = "LHR", Segments = [segment] }] };
+        var item = new Item
+        {
+            ItineraryKey = "k1", Legs = [new Leg { LegId = 1, Origin = "LHR", Segments = [segment] }],
+            PriceDetails = new PriceDetails { TotalPrice = 300, PriceBreakdown = [Breakdown("ADT", 300)] }
+        };
 
         var copy = new Item(item);
+        copy.PriceDetails.Markup = 25;
+        copy.PriceDetails.PriceBreakdown[0].TotalPrice = 325;
 
         var leg = Assert.Single(copy.Legs);
         Assert.NotSame(item.Legs[0], leg);
@@ -24,6 +30,8 @@ public class NdcModelTests
         Assert.NotSame(segment.DepartureDetails, copiedSegment.DepartureDetails);
         Assert.Equal("LHR", copiedSegment.DepartureDetails.DepartureAirportCode);
         Assert.Equal("k1", copy.ItineraryKey);
+        Assert.Equal((0m, 300m, 300m), (item.PriceDetails.Markup, item.PriceDetails.TotalPrice, item.PriceDetails.PriceBreakdown[0].TotalPrice));
+        Assert.Equal(300m, copy.PriceDetails.TotalPrice);
     }
 
     [Fact]

@@ -40,13 +40,11 @@ public class GalileoProfile : Profile
             })
             .ForMember(dest => dest.OperatingAirlineFlightNumber, opt =>
             {
-                int number;
-                // The local is shared across the expression: the first TryParse that succeeds
-                // leaves its value in number, so operating "123" gives 123, an empty operating
-                // number falls back to the marketing number, and if neither parses the result is
-                // 0.
-                opt.MapFrom(src => 
-                    int.TryParse(src.OperatingCarrierNumber, out number) ||
+                // Each mapping declares its own number: the first TryParse that succeeds leaves its
+                // value in number, so operating "123" gives 123, an empty operating number falls
+                // back to the marketing number, and if neither parses the result is 0.
+                opt.MapFrom((src, _) => 
+                    int.TryParse(src.OperatingCarrierNumber, out var number) ||
                     int.TryParse(src.Number, out number) ? number : 0);
             })
             .ForMember(dest => dest.MarketingAirlineCode, opt =>
@@ -55,11 +53,10 @@ public class GalileoProfile : Profile
             })
             .ForMember(dest => dest.MarketingAirlineFlightNumber, opt =>
             {
-                int number;
                 // A flight number that is null or not numeric maps to 0 rather than throwing, so 0
                 // means no usable number.
-                opt.MapFrom(src => 
-                    int.TryParse(src.Number, out number) ? number : 0);
+                opt.MapFrom((src, _) => 
+                    int.TryParse(src.Number, out var number) ? number : 0);
             })
             .ForMember(dest => dest.FlyingTime, opt =>
             {
@@ -84,9 +81,8 @@ public class GalileoProfile : Profile
             })
             .ForMember(dest => dest.OperatingAirlineFlightNumber, opt =>
             {
-                int number;
-                opt.MapFrom(src => 
-                    int.TryParse(src.OperatingCarrierNumber, out number) ||
+                opt.MapFrom((src, _) => 
+                    int.TryParse(src.OperatingCarrierNumber, out var number) ||
                     int.TryParse(src.Number, out number) ? number : 0);
             })
             .ForMember(dest => dest.MarketingAirlineCode, opt =>
@@ -95,9 +91,8 @@ public class GalileoProfile : Profile
             })
             .ForMember(dest => dest.MarketingAirlineFlightNumber, opt =>
             {
-                int number;
-                opt.MapFrom(src => 
-                    int.TryParse(src.Number, out number) ? number : 0);
+                opt.MapFrom((src, _) => 
+                    int.TryParse(src.Number, out var number) ? number : 0);
             })
             .ForMember(dest => dest.StopoverDetails, opt =>
             {

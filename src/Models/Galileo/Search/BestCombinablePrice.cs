@@ -10,7 +10,7 @@ namespace PelneVan.Models.Galileo.Search;
 [Serializable]
 public record BestCombinablePrice : ResponseTypedRecord
 {
-    public BestCombinablePrice(CurrencyCode CurrencyCode, int Base, decimal TotalTaxes, int TotalFees, decimal TotalPrice, PriceBreakdown[] PriceBreakdown)
+    public BestCombinablePrice(CurrencyCode CurrencyCode, decimal Base, decimal TotalTaxes, decimal TotalFees, decimal TotalPrice, PriceBreakdown[] PriceBreakdown)
     {
         this.CurrencyCode = CurrencyCode;
         this.Base = Base;
@@ -21,17 +21,13 @@ public record BestCombinablePrice : ResponseTypedRecord
     }
 
     public CurrencyCode CurrencyCode { get; init; }
-    /// <summary>
-    /// Base and TotalFees are int while TotalTaxes and TotalPrice are decimal; a fractional base or
-    /// fee in JSON makes deserialization throw.
-    /// </summary>
-    public int Base { get; init; }
+    public decimal Base { get; init; }
     public decimal TotalTaxes { get; init; }
-    public int TotalFees { get; init; }
+    public decimal TotalFees { get; init; }
     public decimal TotalPrice { get; init; }
     public PriceBreakdown[] PriceBreakdown { get; init; }
 
-    public void Deconstruct(out CurrencyCode CurrencyCode, out int Base, out decimal TotalTaxes, out int TotalFees, out decimal TotalPrice, out PriceBreakdown[] PriceBreakdown)
+    public void Deconstruct(out CurrencyCode CurrencyCode, out decimal Base, out decimal TotalTaxes, out decimal TotalFees, out decimal TotalPrice, out PriceBreakdown[] PriceBreakdown)
     {
         CurrencyCode = this.CurrencyCode;
         Base = this.Base;

@@ -3,16 +3,12 @@ using System.Text.Json.Serialization;
 
 namespace PelneVan.Models.Galileo.Search;
 
-/// <summary>
-/// Base and TotalFees are int while TotalTaxes and TotalPrice are decimal, so a fractional base
-/// fare or fee will not deserialize into this record.
-/// </summary>
 [Serializable]
 public record Price(
     CurrencyCode CurrencyCode,
-    int Base,
+    decimal Base,
     decimal TotalTaxes,
-    int TotalFees,
+    decimal TotalFees,
     decimal TotalPrice,
     PriceBreakdown[] PriceBreakdown
 ) : ResponseTypedRecord;
@@ -40,7 +36,7 @@ public record PriceBreakdown(
 [Serializable]
 public record Amount(
     CurrencyCode CurrencyCode,
-    int Base,
+    decimal Base,
     Taxes Taxes,
     Fees Fees,
     decimal Total
@@ -61,7 +57,7 @@ public record Tax(
 
 [Serializable]
 public record Fees(
-    int TotalFees
+    decimal TotalFees
 ) : ResponseTypedRecord;
 
 [Serializable]

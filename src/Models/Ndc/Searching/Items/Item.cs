@@ -99,9 +99,9 @@ public class Item
         // Leg instances with the source.
         Legs = item.Legs;
         MiniRule = item.MiniRule;
-        // PriceDetails is not cloned: the copy and the source share one PriceDetails object, and
-        // changing totals on one is seen by the other.
-        PriceDetails = item.PriceDetails;
+        // PriceDetails is deep-copied, so changing totals or markup on the copy leaves the source
+        // as it was; a null PriceDetails stays null.
+        PriceDetails = item.PriceDetails is null ? null : new PriceDetails(item.PriceDetails);
         ReplaceAirline = item.ReplaceAirline;
         Upsell = item.Upsell;
         // Null Legs stay null. Each leg is deep-copied through Leg's copy constructor.
