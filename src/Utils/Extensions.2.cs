@@ -32,7 +32,7 @@ public static partial class Extensions
             return null;
         }
         // Convert to 24-hour short format
-        return dateTime.ToString(ShortTimeFormat);
+        return dateTime.ToString(ShortTimeFormat, CultureInfo.InvariantCulture);
     }
 
     // Method to parse flight duration and return it in hours and minutes

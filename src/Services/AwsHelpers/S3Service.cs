@@ -38,10 +38,10 @@ public class S3Service : IS3Service
                 var rootFolder = _configuration["AWS:S3:RootFolder"];
 
                 // A new client and transfer utility are built on every call from the current
-                // configuration values.
-                var s3Client = new AmazonS3Client(RegionEndpoint.GetBySystemName(regionSystemName));
+                // configuration values and disposed when the call ends.
+                using var s3Client = new AmazonS3Client(RegionEndpoint.GetBySystemName(regionSystemName));
 
-                var transferUtility =
+                using var transferUtility =
                     new TransferUtility(s3Client);
 
 
