@@ -32,6 +32,16 @@ public class NdcModelTests
         Assert.Equal("k1", copy.ItineraryKey);
         Assert.Equal((0m, 300m, 300m), (item.PriceDetails.Markup, item.PriceDetails.TotalPrice, item.PriceDetails.PriceBreakdown[0].TotalPrice));
         Assert.Equal(300m, copy.PriceDetails.TotalPrice);
+
+        var withoutBreakdown = new Item
+        {
+            ItineraryKey = "it-7", Legs = [new Leg { LegId = 1, Segments = [] }, new Leg { LegId = 2, Segments = [] }],
+            PriceDetails = new PriceDetails { TotalPrice = 10 }
+        };
+        var copyWithoutBreakdown = new Item(withoutBreakdown);
+        Assert.NotSame(withoutBreakdown.PriceDetails, copyWithoutBreakdown.PriceDetails);
+        Assert.Equal((10m, null), (copyWithoutBreakdown.PriceDetails.TotalPrice, copyWithoutBreakdown.PriceDetails.PriceBreakdown));
+        Assert.Equal([1, 2], copyWithoutBreakdown.Legs.Select(l => l.LegId));
     }
 
     [Fact]

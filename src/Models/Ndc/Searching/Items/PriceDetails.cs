@@ -77,8 +77,8 @@ public class PriceDetails
         TotalPriceCurrency = basePriceDetails.TotalPriceCurrency;
         TotalTaxes = basePriceDetails.TotalTaxes;
 
-        // No null guard, so a source with a null PriceBreakdown throws here.
-        PriceBreakdown = basePriceDetails.PriceBreakdown.Select(priceBreakdown => new PriceBreakdown(priceBreakdown)).ToArray();                                       
+        // A null PriceBreakdown stays null.
+        PriceBreakdown = basePriceDetails.PriceBreakdown?.Select(priceBreakdown => new PriceBreakdown(priceBreakdown)).ToArray();                                       
     }
 
     /// <summary>
