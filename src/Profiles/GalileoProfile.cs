@@ -124,7 +124,7 @@ public class GalileoProfile : Profile
             .ForMember(dest => dest.DepartureAirportTerminal, opt =>
             {
                 opt.MapFrom(src => src.Terminal);
-            }).ForMember(src => src.DepartureDay, opt =>
+            }).ForMember(dest => dest.DepartureDay, opt =>
             {
                 // The weekday is derived from the same Date that fills DepartureDate, so the two
                 // always agree.
@@ -147,7 +147,7 @@ public class GalileoProfile : Profile
             .ForMember(dest => dest.ArrivalAirportTerminal, opt =>
             {
                 opt.MapFrom(src => src.Terminal);
-            }).ForMember(src => src.ArrivalDay, opt =>
+            }).ForMember(dest => dest.ArrivalDay, opt =>
             {
                 // Derived from the same Date as ArrivalDate, so an arrival on a later day than
                 // departure gets its own weekday.
