@@ -18,25 +18,13 @@ public class RedisConnectorHelper : IRedisConnectorHelper
         // The URL is read in the constructor, so missing configuration fails when the helper is
         // resolved, not on first use.
         var redisUrl = GetRedisUrlOrThrow(configuration);
-        _lazyConnection = new Lazy<ConnectionMultiplexer>(() =>
-                                                            {
-                                                                var connectionMultiplexer =
-                                                                    ConnectionMultiplexer
-                                                                       .Connect(redisUrl);
-                                                                return connectionMultiplexer;
-                                                            });
+        _lazyConnection = new Lazy<ConnectionMultiplexer>(() => ConnectionMultiplexer.Connect(redisUrl));
     }
 
     public RedisConnectorHelper(IConfiguration configuration, Action<ConfigurationOptions> configure)
     {
         var redisUrl = GetRedisUrlOrThrow(configuration);
-        _lazyConnection = new Lazy<ConnectionMultiplexer>(() =>
-                                                            {
-                                                                var connectionMultiplexer =
-                                                                    ConnectionMultiplexer
-                                                                       .Connect(redisUrl, configure);
-                                                                return connectionMultiplexer;
-                                                            });
+        _lazyConnection = new Lazy<ConnectionMultiplexer>(() => ConnectionMultiplexer.Connect(redisUrl, configure));
     }
 
     /// <summary>
